@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Xml.Serialization;
+using System.Threading.Tasks;
+using System.IO;
+using RAML.Api.Core;
+
+namespace Lansato.Evvidor.LansatoPosWebAPI.Models
+{
+	/// <summary>
+	/// Holds the campaign record sent back by a delete, decoded on first read of Content and then
+	/// kept.
+	/// </summary>
+	public class AdCampaignDeleteResponse : ApiResponse
+	{
+		private AdCampaignDTO typedContent;
+		public AdCampaignDTO Content
+		{
+			get
+			{
+				// Only a non-null value is kept; a null decode repeats on the next read.
+				if (typedContent != null)
+				{
+					return typedContent;
+				}
+
+				IEnumerable<string> contentTypes = new List<string>();
+				if (RawContent != null && RawContent.Headers != null)
+				{
+					RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+				}
+
+				Stream responseStream;
+
+				// XmlSerializer is used only for xml without json; everything else goes to the
+				// formatters.
+				if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")))
+				{
+					if (!contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
+					{
+						responseStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
+						typedContent = (AdCampaignDTO) new XmlSerializer(typeof(AdCampaignDTO)).Deserialize(responseStream);
+						return typedContent;
+					}
+				}
+
+				// Blocks on the async read; an empty Formatters list behaves like null.
+				typedContent = Formatters != null && Formatters.Any() ? RawContent.ReadAsAsync<AdCampaignDTO>(Formatters).ConfigureAwait(false).GetAwaiter().GetResult() : RawContent.ReadAsAsync<AdCampaignDTO>().ConfigureAwait(false).GetAwaiter().GetResult();
+				return typedContent;
+			}
+		}
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Xml.Serialization;
+using System.Threading.Tasks;
+using System.IO;
+using RAML.Api.Core;
+
+namespace Lansato.Evvidor.LansatoPosWebAPI.Models
+{
+	/// <summary>
+	/// Decodes the campaign list on first read of Content and keeps it for later reads.
+	/// </summary>
+	public class AdCampaignGetResponse : ApiResponse
+	{
+		private IList<AdCampaignDTO> typedContent;
+		public IList<AdCampaignDTO> Content
+		{
+			get
+			{
+				// A null decode is not kept, so the body is read again on the next access.
+				if (typedContent != null)
+				{
+					return typedContent;
+				}
+
+				IEnumerable<string> contentTypes = new List<string>();
+				if (RawContent != null && RawContent.Headers != null)
+				{
+					RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+				}
+
+				Stream responseStream;
+
+				// A header naming both xml and json takes the formatter path.
+				if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")))
+				{
+					if (!contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
+					{
+						responseStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
+						typedContent = (IList<AdCampaignDTO>) new XmlSerializer(typeof(IList<AdCampaignDTO>)).Deserialize(responseStream);
+						return typedContent;
+					}
+				}
+
+				// Without formatters, ReadAsAsync uses its default set, which includes JSON.
+				typedContent = Formatters != null && Formatters.Any() ? RawContent.ReadAsAsync<IList<AdCampaignDTO>>(Formatters).ConfigureAwait(false).GetAwaiter().GetResult() : RawContent.ReadAsAsync<IList<AdCampaignDTO>>().ConfigureAwait(false).GetAwaiter().GetResult();
+				return typedContent;
+			}
+		}
+	}
+}
