@@ -69,7 +69,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             }
             
             // Send request body.
-            var content = request.Body;
+            var content = request.Content;
             if (request.Formatter == null)
             {
                 request.Formatter = new JsonMediaTypeFormatter();

@@ -7,7 +7,6 @@ using System.Net.Http.Formatting;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Lansato.Evvidor.LansatoPosWebAPI.Models;
-using Lansato.Evvidor.LansatoPosWebAPI.Resources;
 using RAML.Api.Core;
 
 namespace Lansato.Evvidor.LansatoPosWebAPI

@@ -141,7 +141,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             }
             
             // Send request body.
-            var content = request.Body;
+            var content = request.Content;
             // The default JSON formatter is stored back onto the request, so a later reuse of the
             // same request object keeps JSON.
             if (request.Formatter == null)
@@ -181,7 +181,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
         {
             // The route template only contains {userAppGestionEmail}, so the email argument
             // changes nothing in the URI, yet it must still be non-null.
-            return await GetByUserAppGestionEmail(new UserAppGestionGetByUserAppGestionEmailRequest(userAppGestionEmail, email));
+            return await GetByUserAppGestionEmail(new UserAppGestionGetByUserAppGestionEmailRequest(new UserAppGestionUserAppGestionEmailUriParameters { UserAppGestionEmail = userAppGestionEmail, Email = email }));
         }
         
         /// <summary>
@@ -264,7 +264,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
         {
             // The id is placed in the path as a string; a null id makes the request overload throw
             // before sending.
-            return await Delete(new UserAppGestionDeleteRequest(userAppGestionId));
+            return await Delete(new UserAppGestionDeleteRequest(new UserAppGestionUserAppGestionIdUriParameters { UserAppGestionId = userAppGestionId }));
         }
         
         /// <summary>

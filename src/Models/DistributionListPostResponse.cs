@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using RAML.Api.Core;
-using RAML.Api.Core.Constraints;
+using System.Net.Http;
 namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Lansato.Evvidor.LansatoPosWebAPI.Models;
 using Lansato.Evvidor.Models;
 using Lansato.Evvidor.Repositories;
 using Newtonsoft.Json;

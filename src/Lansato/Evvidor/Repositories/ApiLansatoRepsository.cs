@@ -1,0 +1,6 @@
+namespace Lansato.Evvidor.Repositories
+{
+    public class ApiLansatoRepsository
+    {
+    }
+}
