@@ -41,7 +41,7 @@ namespace Lansato.Evvidor.Controllers
             }
             catch (Exception ex)
             {
-                return View("Error", ex.ToString());
+                return View("Error", (object)ex.ToString());
             }
 
             //Obtenemos la lista con los datos para generar el stock

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Lansato.Evvidor.MvcApplication" Language="C#" %>
