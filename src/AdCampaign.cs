@@ -187,6 +187,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
 			{
 				request.Formatter = new JsonMediaTypeFormatter();
 			}
+			httpRequest_.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.AdCampaignDTO), request.Content, request.Formatter);
 			var httpResponse_ = await proxy.Client.SendAsync(httpRequest_);
 			return new Lansato.Evvidor.LansatoPosWebAPI.Models.AdCampaignPostResponse() {
 				RawContent = httpResponse_.Content,

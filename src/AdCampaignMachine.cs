@@ -123,6 +123,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             if (request.Formatter == null)
                 request.Formatter = new System.Net.Http.Formatting.JsonMediaTypeFormatter();
 
+            requestMsg.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.AdCampaignMachineDTO), request.Content, request.Formatter);
             var responseMsg = await proxy.Client.SendAsync(requestMsg);
                         
             return new AdCampaignMachinePostResponse()

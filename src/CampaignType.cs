@@ -162,6 +162,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             {
                 request.Formatter = new JsonMediaTypeFormatter();
             }
+            httpRequest.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.CampaignTypeDTO), request.Content, request.Formatter);
             var response = await proxy.Client.SendAsync(httpRequest);
 
             return new CampaignTypePutResponse  

@@ -144,6 +144,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                 // object is changed by this call.
                 request.Formatter = new JsonMediaTypeFormatter();
             }
+            _req.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.LaneDTO), request.Content, request.Formatter);
             // The caller's request object is not disposed here. It can be inspected after the
             // call.
             var _response = await proxy.Client.SendAsync(_req);

@@ -307,6 +307,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                 request.Formatter = new JsonMediaTypeFormatter();
             }
             
+            req.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.DistributionListDTO), request.Content, request.Formatter);
             var response = await proxy.Client.SendAsync(req);
             return new DistributionListPostResponse 
             {

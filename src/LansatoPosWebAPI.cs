@@ -310,8 +310,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             string relativeUri = "product";
             relativeUri = relativeUri.Replace("?&", "?");
             HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, relativeUri);
-            // The body is always serialized as JSON with a new formatter for each call. The
-            // request overload sets no body.
+            // The body is always serialized as JSON with a new formatter for each call.
             requestMessage.Content = new ObjectContent(typeof(ProductDTO), productdto, new JsonMediaTypeFormatter());
             HttpResponseMessage rawresponse = await this.proxy.Client.SendAsync(requestMessage);
             return new ApiResponse
@@ -347,6 +346,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             {
                 request.Formatter = new System.Net.Http.Formatting.JsonMediaTypeFormatter();
             }
+            requestMessage.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.ProductDTO), request.Content, request.Formatter);
             HttpResponseMessage rawresponse = await this.proxy.Client.SendAsync(requestMessage);
             return new ApiResponse
             {
@@ -477,6 +477,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             {
                 request.Formatter = new System.Net.Http.Formatting.JsonMediaTypeFormatter();
             }
+            requestMessage.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.ProductDTO), request.Content, request.Formatter);
             HttpResponseMessage rawresponse = await this.proxy.Client.SendAsync(requestMessage);
             return new ProductPutResponse
             {

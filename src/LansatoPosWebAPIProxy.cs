@@ -55,6 +55,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
 			{
 				request.Formatter = new JsonMediaTypeFormatter();
 			}
+			httprequest.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.UserInfoDTO), request.Content, request.Formatter);
 			var response = await proxy.Client.SendAsync(httprequest);
 			return new Models.RegisterGooglePostResponse()
 			{
@@ -112,6 +113,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
 			{
 				request.Formatter = new JsonMediaTypeFormatter();
 			}
+			httprequest.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.UserInfoDTO), request.Content, request.Formatter);
 			var response = await proxy.Client.SendAsync(httprequest);
 			return new Models.RegisterFormAppPostResponse()
 			{
@@ -196,6 +198,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
 			{
 				request.Formatter = new JsonMediaTypeFormatter();
 			}
+			httprequest.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.RegisterDTO), request.Content, request.Formatter);
 			var response = await proxy.Client.SendAsync(httprequest);
 			return new Models.RegisterPostResponse()
 			{
@@ -555,6 +558,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
 			{
 				request.Formatter = new JsonMediaTypeFormatter();
 			}
+			httprequest.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.MachineDTO), request.Content, request.Formatter);
 			var response = await proxy.Client.SendAsync(httprequest);
 			return new ApiResponse()
 			{

@@ -183,12 +183,12 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             }
         }
         // The formatter is defaulted to JSON on the request object itself, so the caller's request
-        // is modified by this call. No Content is set on the message, so the body is not taken
-        // from this request.
+        // is modified by this call, and the body is written with it.
         if (request.Formatter == null)
         {
         request.Formatter = new System.Net.Http.Formatting.JsonMediaTypeFormatter();
         }
+        requestMessage.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.MachineDTO), request.Content, request.Formatter);
         var response = await proxy.Client.SendAsync(requestMessage);
         return new RAML.Api.Core.ApiResponse
         {
@@ -285,12 +285,12 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
             requestMessage.Headers.TryAddWithoutValidation(item.Key, string.Join(",", item.Value));
             }
         }
-        // As in Post, only the Formatter is defaulted here and no body is attached to the PUT
-        // message.
+        // As in Post, the Formatter is defaulted here and the body is written with it.
         if (request.Formatter == null)
         {
         request.Formatter = new System.Net.Http.Formatting.JsonMediaTypeFormatter();
         }
+        requestMessage.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.MachineDTO), request.Content, request.Formatter);
         var response = await proxy.Client.SendAsync(requestMessage);
         return new Lansato.Evvidor.LansatoPosWebAPI.Models.MachinePutResponse
         {

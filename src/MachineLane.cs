@@ -158,6 +158,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                 // set.
                 request.Formatter = new JsonMediaTypeFormatter();
             }
+            _req.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.LaneDTO), request.Content, request.Formatter);
             var _response = await proxy.Client.SendAsync(_req);
 
             var _result = new Lansato.Evvidor.LansatoPosWebAPI.Models.MachineLanePutResponse();

@@ -116,10 +116,10 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
 			   		_req.Headers.TryAddWithoutValidation(header.Key, string.Join(",", header.Value));
 		  		}
 			}
-			// Fills in a JSON formatter when the request has none. Only the request object is
-			// changed; the outgoing message is not touched here.
+			// Fills in a JSON formatter when the request has none; the body is written with it.
 			if (request.Formatter == null)
 				request.Formatter = new JsonMediaTypeFormatter();
+			_req.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.MultimediaElementDTO), request.Content, request.Formatter);
 			var _res = await proxy.Client.SendAsync(_req);
 	      	var response = new MultimediaElementPutResponse();
 	      	response.RawContent = _res.Content;

@@ -186,6 +186,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
 				request.Formatter = new JsonMediaTypeFormatter();
 			}
 			
+			requestMessage.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.ProviderDTO), request.Content, request.Formatter);
 			var result = await proxy.Client.SendAsync(requestMessage);
 			
 			return new ProviderPostResponse

@@ -74,12 +74,12 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                     httpRequest.Headers.TryAddWithoutValidation(header.Key, string.Join(",", header.Value));
                 }
             }
-            // A default JSON formatter is set on the request, but no body content is attached to
-            // httpRequest, so the POST is sent without a body.
+            // A default JSON formatter is set on the request, and the body is written with it.
             if (request.Formatter == null)
             {
                 request.Formatter = new JsonMediaTypeFormatter();
             }
+            httpRequest.Content = new System.Net.Http.ObjectContent(typeof(Lansato.Evvidor.LansatoPosWebAPI.Models.UserInfoDTO), request.Content, request.Formatter);
             var rawResult = await proxy.Client.SendAsync(httpRequest);
             var schemaValidation = new Lazy<SchemaValidationResults>(() => new SchemaValidationResults(true), true);
             return new RegisterFacebookPostResponse

@@ -27,9 +27,9 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
         /// </returns>
     	public virtual async Task<SendEmailToRecoverPasswordGetResponse> Get(string email)
     	{
-      		var _url = "UserAppMobile/SendEmailToRecoverPassword";
-	      	// The path has no "{email}" placeholder, so this Replace leaves the URL unchanged. A
-	      	// null email still throws NullReferenceException from ToString().
+      		var _url = "UserAppMobile/SendEmailToRecoverPassword/{email}";
+	      	// The email is the last path segment. A null email throws NullReferenceException from
+	      	// ToString().
 	      	_url = _url.Replace("{email}", email.ToString());
 	      	_url = _url.Replace("?&", "?");
 	      	var _req = new HttpRequestMessage() {RequestUri = new Uri(_url, UriKind.Relative), Method = HttpMethod.Get, };
@@ -49,14 +49,13 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
         /// </returns>
     	public virtual async Task<SendEmailToRecoverPasswordGetResponse> Get(SendEmailToRecoverPasswordGetRequest request, IEnumerable<MediaTypeFormatter> responseFormatters = null)
     	{
-      		var _url = "UserAppMobile/SendEmailToRecoverPassword";
+      		var _url = "UserAppMobile/SendEmailToRecoverPassword/{email}";
 	      	// Both UriParameters and Email must be non-null, or InvalidOperationException is
 	      	// thrown before anything is sent.
 	      	if (request.UriParameters == null) throw new System.InvalidOperationException("Uri Parameters cannot be null");
 	      	
         	if (request.UriParameters.Email == null) throw new System.InvalidOperationException("Uri Parameter Email cannot be null");
-        	// As in the other overload, the path holds no "{email}" placeholder, so the URL stays
-        	// "UserAppMobile/SendEmailToRecoverPassword".
+        	// As in the other overload, the email is the last path segment.
         	_url = _url.Replace("{email}", request.UriParameters.Email.ToString());
       		_url = _url.Replace("?&", "?");
 	      	var _req = new HttpRequestMessage() {RequestUri = new Uri(_url, UriKind.Relative), Method = HttpMethod.Get, };

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net.Http;
 using System.Xml.Serialization;
 using RAML.Api.Core;
@@ -5,16 +6,31 @@ using RAML.Api.Core;
 namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 {
 	/// <summary>
-	/// Content is never set here, so it always reads as zero.
+	/// Content parses the body on first access and keeps the result.
 	/// </summary>
 	public class MultimediaElementDeleteResponse : ApiResponse
 	{
-		private decimal typedContent;
+		private decimal? typedContent;
 		public decimal Content
 		{
 			get
 			{
-				return typedContent;
+				if (typedContent != null)
+				{
+					return typedContent.Value;
+				}
+				System.Collections.Generic.IEnumerable<string> contentTypes = new System.Collections.Generic.List<string>();
+				if (RawContent != null && RawContent.Headers != null)
+					RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+				if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
+				{
+					typedContent = (decimal)new XmlSerializer(typeof(decimal)).Deserialize(RawContent.ReadAsStreamAsync().GetAwaiter().GetResult());
+				}
+				else
+				{
+					typedContent = (Formatters != null && Formatters.Any() ? RawContent.ReadAsAsync<decimal>(Formatters) : RawContent.ReadAsAsync<decimal>()).GetAwaiter().GetResult();
+				}
+				return typedContent.Value;
 			}
 		}
 	}
