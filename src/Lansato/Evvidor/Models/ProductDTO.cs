@@ -12,5 +12,7 @@ namespace Lansato.Evvidor.Models
         public int? SaleStock { get; set; }
         public DateTime? LogicDelete { get; set; }
         public string MobileDescription { get; set; }
+        public string IdUserCreate { get; set; }
+        public string IdCompany { get; set; }
     }
 }
