@@ -190,10 +190,9 @@ def ad_campaign_machine_get(g, q, body):
 
 
 def register(body):
-    user = body.get("Userinfo") or body
-    if "Password" in body and body is not user:
-        user["Password"] = body["Password"]
-    return add("users", user)
+    if "userinfo" in body:
+        body = dict(body["userinfo"], Password=body.get("password"))
+    return add("users", body)
 
 
 def login(g, q, body):
