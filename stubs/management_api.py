@@ -123,15 +123,18 @@ def send_full_stock(g, q, body):
     add("machines", body)
 
 
+def lane_mobile(l):
+    p = product(l)
+    return {"CurrentStock": l.get("CurrentStock") or 0, "NumberLane": l.get("LaneNumber") or 0,
+            "ProductName": p.get("Description"), "LaneState": l.get("LaneState"),
+            "Price": None if l.get("Price") is None else str(l["Price"]), "IdProduct": l.get("IdProduct"),
+            "ImageUrl": p.get("ImageURL"),
+            "AdCampaignsAsociated": [{"Id": c["Id"]} for c in l.get("ListAsociatedAdCampaigns") or []]}
+
+
 def scan(g, q, body):
     m = machine(g[0])
-    return {"Token": None, "MachineMobileDTO": {"Machine": m, "LanesMobileDTO": [{
-        "CurrentStock": l.get("CurrentStock") or 0, "NumberLane": l.get("LaneNumber") or 0,
-        "ProductName": product(l).get("Description"), "LaneState": l.get("LaneState"),
-        "Price": None if l.get("Price") is None else str(l["Price"]), "IdProduct": l.get("IdProduct"),
-        "ImageUrl": product(l).get("ImageURL"),
-        "AdCampaignsAsociated": [{"Id": c["Id"]} for c in l.get("ListAsociatedAdCampaigns") or []]}
-        for l in m.get("Lanes") or []]}}
+    return {"Token": None, "MachineMobileDTO": {"Machine": m, "LanesMobileDTO": [lane_mobile(l) for l in m.get("Lanes") or []]}}
 
 
 def campaign_of_machine(g, q, body):
@@ -202,6 +205,11 @@ def login(g, q, body):
     return 401, {"Message": "Email o password incorrectos"}
 
 
+def login_status(g, q, body):
+    result = login(g, q, body)
+    return result if isinstance(result, tuple) else None
+
+
 def recover_password(g, q, body):
     return any(u.get("Email") == g[0] for u in db["users"] + db["userAppMobile"])
 
@@ -231,7 +239,7 @@ ROUTES = [
     ("POST", "account/register", lambda g, q, b: register(b)),
     ("POST", "account/register/register(?:Facebook|Google|FormApp)", lambda g, q, b: register(b)),
     ("POST", "account/loginGestion", login),
-    ("POST", "account/login", lambda g, q, b: login(g, q, b) if isinstance(login(g, q, b), tuple) else None),
+    ("POST", "account/login", login_status),
     ("GET", "account/user", lambda g, q, b: page(db["users"], q)),
     ("GET", "machine/stock", lambda g, q, b: page([stock_machine_data(m) for m in db["machines"]], q)),
     ("GET", "machine/stock/machineStockContainsReference",
