@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Formatting;
+using System.Net.Http.Headers;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -23,9 +24,11 @@ namespace Lansato.Evvidor.Tests
             public string Sent;
             public string Answer = "null";
             public string MediaType = "application/json";
+            public HttpRequestHeaders Headers;
 
             protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
             {
+                Headers = request.Headers;
                 Sent = request.Method + " " + request.RequestUri.PathAndQuery.TrimStart('/') + (request.Content == null ? "" : " " + await request.Content.ReadAsStringAsync());
                 return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(Answer, Encoding.UTF8, MediaType) };
             }
@@ -240,6 +243,15 @@ namespace Lansato.Evvidor.Tests
             Sends("POST machine {\"Id\":\"m1\"", c => c.Machine.Post(new MachinePostRequest(new MachineDTO { Id = "m1" })));
             Sends("PUT machine/m1 {\"Id\":\"m1\"", c => c.Machine.Put(new MachinePutRequest(new MachineMachineIdUriParameters { MachineId = "m1" }, new MachineDTO { Id = "m1" })));
             Sends("POST account/register/registerFacebook {\"Id\":\"u1\"", c => c.Account.Register.RegisterFacebook.Post(new RegisterFacebookPostRequest(new UserInfoDTO { Id = "u1" })));
+        }
+
+        [Fact]
+        public void RequestObjectHeadersAreSent()
+        {
+            var headers = new HttpRequestMessage().Headers;
+            headers.Add("X-Machine", "EVV-001");
+            Sends("DELETE AdCampaignsAsociatedMachine?idAdCampaign=c1", c => c.AdCampaignsAsociatedMachine.Delete(new AdCampaignsAsociatedMachineDeleteRequest(new DeleteAdCampaignsAsociatedMachineQuery { IdAdCampaign = "c1" }) { RawHeaders = headers }));
+            Assert.Equal(new[] { "EVV-001" }, handler.Headers.GetValues("X-Machine"));
         }
 
         [Fact]

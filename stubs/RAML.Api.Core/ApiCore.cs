@@ -11,7 +11,7 @@ namespace RAML.Api.Core
 {
     public class ApiRequest
     {
-        public IEnumerable<KeyValuePair<string, IEnumerable<string>>> RawHeaders { get; set; }
+        public HttpRequestHeaders RawHeaders { get; set; }
     }
 
     public class ApiResponse
