@@ -34,9 +34,9 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                 path += "?";
                 if (getmachinestockcontainsreferencequery.Reference != null)
                 {
-                    // The value is appended as is, without URL encoding, so characters such as
-                    // "&", "#" or spaces in Reference change the query the server sees.
-                    path += "&Reference=" + getmachinestockcontainsreferencequery.Reference;
+                    // The value is URL encoded, so characters such as "&", "#" or spaces stay
+                    // in Reference.
+                    path += "&Reference=" + Uri.EscapeDataString(getmachinestockcontainsreferencequery.Reference);
                 }
             }
 
@@ -79,7 +79,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                 path += "?";
                 if (request.Query.Reference != null)                   
                 {
-                    path += "&Reference=" + request.Query.Reference;
+                    path += "&Reference=" + Uri.EscapeDataString(request.Query.Reference);
                 }
             }
 
@@ -137,9 +137,9 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                 path += "?";
                 if (getmachinestockcontainsnamequery.Name != null)
                 {
-                    // Name goes into the query without URL encoding, like Reference in the
-                    // reference lookup.
-                    path += "&Name=" + getmachinestockcontainsnamequery.Name;
+                    // Name goes into the query URL encoded, like Reference in the reference
+                    // lookup.
+                    path += "&Name=" + Uri.EscapeDataString(getmachinestockcontainsnamequery.Name);
                 }
             }
 
@@ -171,7 +171,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                 path += "?";
                 if (request.Query.Name != null)                   
                 {
-                    path += "&Name=" + request.Query.Name;
+                    path += "&Name=" + Uri.EscapeDataString(request.Query.Name);
                 }
             }
 

@@ -488,13 +488,13 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
         url += "?";
         if (getproductcontainsfiltersquery.Description != null)
             {
-            // Description is free text from the terminal and is concatenated unencoded, so spaces,
-            // "&" or "?" in it change how the server splits the query.
-            url += "&Description=" + getproductcontainsfiltersquery.Description;
+            // Description is free text from the terminal and is URL encoded, so spaces, "&" or
+            // "?" in it stay in the value.
+            url += "&Description=" + System.Uri.EscapeDataString(getproductcontainsfiltersquery.Description);
             }
         if (getproductcontainsfiltersquery.LansatoCode != null)
             {
-            url += "&LansatoCode=" + getproductcontainsfiltersquery.LansatoCode;
+            url += "&LansatoCode=" + System.Uri.EscapeDataString(getproductcontainsfiltersquery.LansatoCode);
             }
         }
         // Same "?&" collapse as the machine listing, e.g. description "cola" and code "A1" give
@@ -520,11 +520,11 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
         url += "?";
         if (request.Query.Description != null)
             {
-            url += "&Description=" + request.Query.Description;
+            url += "&Description=" + System.Uri.EscapeDataString(request.Query.Description);
             }
         if (request.Query.LansatoCode != null)
             {
-            url += "&LansatoCode=" + request.Query.LansatoCode;
+            url += "&LansatoCode=" + System.Uri.EscapeDataString(request.Query.LansatoCode);
             }
         }
         url = url.Replace("?&", "?");

@@ -64,13 +64,12 @@ namespace Lansato.Evvidor.LansatoPosWebAPI
                 // value.
                 if (request.Query.Name != null)
                 { 
-                    // Filter text is not URL encoded, so '&', '#' or spaces in Name split or cut
-                    // the query.
-                    requestUri = requestUri + "&Name=" + request.Query.Name;
+                    // Filter text is URL encoded, so '&', '#' or spaces in Name stay in the value.
+                    requestUri = requestUri + "&Name=" + Uri.EscapeDataString(request.Query.Name);
                 }
                 if (request.Query.Reference != null)
                 { 
-                    requestUri = requestUri + "&Reference=" + request.Query.Reference;
+                    requestUri = requestUri + "&Reference=" + Uri.EscapeDataString(request.Query.Reference);
                 }
             }
             

@@ -230,9 +230,10 @@ namespace Lansato.Evvidor.Tests
         }
 
         [Fact]
-        public void QueryStringFoldsTheFirstAmpersandAndNeedsAQueryObject()
+        public void QueryStringFoldsTheFirstAmpersandEncodesFilterTextAndNeedsAQueryObject()
         {
             Sends("GET machine?length=10", c => c.Machine.Get(new GetMachineQuery { Length = "10" }));
+            Sends("GET Provider/ProviderContainsFilters?Name=Agua%20%26%20Gas%23", c => c.Provider.ProviderContainsFilters.Get(new GetProviderContainsFiltersQuery { Name = "Agua & Gas#" }));
             Sends("GET machine", c => c.Machine.Get((GetMachineQuery)null));
             Assert.Equal("GET machine", handler.Sent);
         }
