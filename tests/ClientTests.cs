@@ -23,6 +23,7 @@ namespace Lansato.Evvidor.Tests
         {
             public string Sent;
             public string Answer = "null";
+            /// <summary>The answer's Content-Type; null sends none.</summary>
             public string MediaType = "application/json";
             public HttpRequestHeaders Headers;
 
@@ -30,7 +31,7 @@ namespace Lansato.Evvidor.Tests
             {
                 Headers = request.Headers;
                 Sent = request.Method + " " + request.RequestUri.PathAndQuery.TrimStart('/') + (request.Content == null ? "" : " " + await request.Content.ReadAsStringAsync());
-                return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(Answer, Encoding.UTF8, MediaType) };
+                return new HttpResponseMessage(HttpStatusCode.OK) { Content = MediaType == null ? new ByteArrayContent(Encoding.UTF8.GetBytes(Answer)) : new StringContent(Answer, Encoding.UTF8, MediaType) };
             }
         }
 
@@ -263,6 +264,17 @@ namespace Lansato.Evvidor.Tests
             Assert.True(Sends("GET UserAppMobile/SendEmailToRecoverPassword/a@b.c", c => c.UserAppMobile.SendEmailToRecoverPassword.Get("a@b.c"), "<boolean>true</boolean>").Content);
             handler.MediaType = "application/json";
             Assert.Equal("Agua", Sends("GET product/p1", c => c.Product.GetByProductId("p1"), "{\"Description\":\"Agua\"}").Content.Description);
+        }
+
+        [Fact]
+        public void ContentOfAnEmptyReplyWithoutContentTypeIsNull()
+        {
+            handler.MediaType = null;
+            Assert.Null(Sends("DELETE adCampaign/c1", c => c.AdCampaign.Delete("c1"), "").Content);
+            Assert.Null(Sends("GET Provider", c => c.Provider.Get(new GetProviderQuery()), "").Content);
+            Assert.Null(Sends("GET machine/m1", c => c.Machine.GetByMachineId("m1"), "").Content);
+            Assert.Null(Sends("POST account/register/registerFacebook", c => c.Account.Register.RegisterFacebook.Post(new UserInfoDTO()), "").Content);
+            Assert.Null(Sends("GET Incidences", c => c.Incidences.Get(new GetIncidencesQuery()), "").Content);
         }
 
         [Fact]

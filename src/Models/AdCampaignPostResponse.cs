@@ -28,7 +28,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				IEnumerable<string> contentTypes = new List<string>();
 				if (RawContent != null && RawContent.Headers != null)
 				{
-					RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+					if (!RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new List<string>();
 				}
 
 				Stream responseStream;

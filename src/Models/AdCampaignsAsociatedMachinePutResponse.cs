@@ -25,7 +25,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 // is set.
                 if (typedContent != null) {return typedContent;}
                 IEnumerable<string> contentHeaders = new List<string>();
-                if (RawContent != null && RawContent.Headers != null) {RawContent.Headers.TryGetValues("Content-Type", out contentHeaders);}
+                if (RawContent != null && RawContent.Headers != null) {if (!RawContent.Headers.TryGetValues("Content-Type", out contentHeaders)) contentHeaders = new List<string>();}
                 // An XML-only Content-Type, for example "text/xml", selects XmlSerializer;
                 // anything else goes to formatters.
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))

@@ -25,7 +25,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 // body.
                 if (typedContent != null) {return typedContent;}
                 IEnumerable<string> contentHeaders = new List<string>();
-                if (RawContent != null && RawContent.Headers != null) {RawContent.Headers.TryGetValues("Content-Type", out contentHeaders);}
+                if (RawContent != null && RawContent.Headers != null) {if (!RawContent.Headers.TryGetValues("Content-Type", out contentHeaders)) contentHeaders = new List<string>();}
                 // Lowercasing each header value makes the test case-insensitive; mentioning json
                 // excludes the XML path.
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))

@@ -25,7 +25,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 // access reads again.
                 if (typedContent != null) {return typedContent;}
                 IEnumerable<string> contentHeaders = new List<string>();
-                if (RawContent != null && RawContent.Headers != null) {RawContent.Headers.TryGetValues("Content-Type", out contentHeaders);}
+                if (RawContent != null && RawContent.Headers != null) {if (!RawContent.Headers.TryGetValues("Content-Type", out contentHeaders)) contentHeaders = new List<string>();}
                 // XML-only types such as "application/xml" go through XmlSerializer; all others go
                 // to formatters.
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))

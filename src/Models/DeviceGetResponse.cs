@@ -21,7 +21,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{

@@ -25,7 +25,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 // only once.
                 if (typedContent != null) {return typedContent;}
                 IEnumerable<string> contentHeaders = new List<string>();
-                if (RawContent != null && RawContent.Headers != null) {RawContent.Headers.TryGetValues("Content-Type", out contentHeaders);}
+                if (RawContent != null && RawContent.Headers != null) {if (!RawContent.Headers.TryGetValues("Content-Type", out contentHeaders)) contentHeaders = new List<string>();}
                 // Only XML without json, for example "application/xml; charset=utf-8", selects
                 // XmlSerializer; the header is lowercased first.
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))

@@ -24,7 +24,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 // Once a list is parsed it is returned directly, and the body is not read again.
                 if (typedContent != null) {return typedContent;}
                 IEnumerable<string> contentHeaders = new List<string>();
-                if (RawContent != null && RawContent.Headers != null) {RawContent.Headers.TryGetValues("Content-Type", out contentHeaders);}
+                if (RawContent != null && RawContent.Headers != null) {if (!RawContent.Headers.TryGetValues("Content-Type", out contentHeaders)) contentHeaders = new List<string>();}
                 // An XML-only Content-Type such as "application/xml" uses XmlSerializer; a header
                 // that also names json uses the formatters.
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))

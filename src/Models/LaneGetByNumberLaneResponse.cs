@@ -25,7 +25,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 }
                 System.Collections.Generic.IEnumerable<string> contentTypes = new System.Collections.Generic.List<string>();
                 if (this.RawContent != null && this.RawContent.Headers != null)
-                    this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+                    if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new System.Collections.Generic.List<string>();
                 // XmlSerializer is used only when the header names xml and not json. Every other
                 // case goes to ReadAsAsync.
                 if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))

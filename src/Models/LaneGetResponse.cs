@@ -28,7 +28,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 }
                 System.Collections.Generic.IEnumerable<string> contentTypes = new System.Collections.Generic.List<string>();
                 if (this.RawContent != null && this.RawContent.Headers != null)
-                    this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+                    if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new System.Collections.Generic.List<string>();
                 // Case does not matter: "Application/XML" lowercases to "application/xml" and
                 // takes the XML path, unless a value containing "json" is also present.
                 if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))

@@ -26,7 +26,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 }
                 System.Collections.Generic.IEnumerable<string> contentTypes = new System.Collections.Generic.List<string>();
                 if (this.RawContent != null && this.RawContent.Headers != null)
-                    this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+                    if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new System.Collections.Generic.List<string>();
                 // The XML path is taken only if some Content-Type value contains "xml" and none
                 // contains "json", in any case. "text/xml; charset=utf-8" qualifies.
                 if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))

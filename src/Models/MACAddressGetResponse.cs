@@ -28,7 +28,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 // or Headers is null.
                 System.Collections.Generic.IEnumerable<string> contentTypes = new System.Collections.Generic.List<string>();
                 if (this.RawContent != null && this.RawContent.Headers != null)
-                    this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+                    if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new System.Collections.Generic.List<string>();
                 if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
                 {
 

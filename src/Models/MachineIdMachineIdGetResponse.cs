@@ -19,7 +19,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				// This is a case-insensitive substring match. "application/xml" takes the XML
 				// path, and "application/json" takes the formatter path.

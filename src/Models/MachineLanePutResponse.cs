@@ -26,7 +26,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 }
                 System.Collections.Generic.IEnumerable<string> contentTypes = new System.Collections.Generic.List<string>();
                 if (this.RawContent != null && this.RawContent.Headers != null)
-                    this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+                    if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new System.Collections.Generic.List<string>();
                 // The XML path needs a value containing "xml" and no value containing "json",
                 // checked case-insensitively across all Content-Type values.
                 if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))

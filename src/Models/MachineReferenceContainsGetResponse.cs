@@ -28,7 +28,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 // The empty default keeps the header test valid when RawContent or Headers is
                 // null.
                 if (this.RawContent != null && this.RawContent.Headers != null)
-                    this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+                    if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new System.Collections.Generic.List<string>();
                 // This is a case-insensitive substring test: "Text/XML" takes the XML path unless
                 // another value contains "json".
                 if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))

@@ -27,7 +27,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				// This is a case-insensitive substring test. "text/xml" or "application/xml;
 				// charset=utf-8" goes to XmlSerializer, while "application/json" or a value naming
@@ -74,7 +74,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{
@@ -112,7 +112,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{
@@ -151,7 +151,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{

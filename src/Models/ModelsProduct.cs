@@ -27,7 +27,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				// This is a case-insensitive substring match. "application/xml" selects
 				// XmlSerializer, while "application/json" or any value also containing "json" goes
@@ -76,7 +76,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{
@@ -114,7 +114,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{
@@ -152,7 +152,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{
@@ -190,7 +190,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{
@@ -228,7 +228,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				System.Collections.Generic.IEnumerable<string> enumerable = new System.Collections.Generic.List<string>();
 				if (base.RawContent != null && base.RawContent.Headers != null)
 				{
-					base.RawContent.Headers.TryGetValues("Content-Type", out enumerable);
+					if (!base.RawContent.Headers.TryGetValues("Content-Type", out enumerable)) enumerable = new System.Collections.Generic.List<string>();
 				}
 				if (System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("xml")) && !System.Linq.Enumerable.Any<string>(enumerable, (string hv) => hv.ToLowerInvariant().Contains("json")))
 				{

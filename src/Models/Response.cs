@@ -21,7 +21,7 @@ public class RegisterFacebookPostResponse : RAML.Api.Core.ApiResponse {
                 System.Collections.Generic.IEnumerable<string> contentType = new System.Collections.Generic.List<string>();  
                   
                     if (this.RawContent != null && this.RawContent.Headers != null) {  
-                        this.RawContent.Headers.TryGetValues("Content-Type", out contentType);  
+                        if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentType)) contentType = new System.Collections.Generic.List<string>();  
                     }  
                   
                     // XML is chosen only when some Content-Type value contains "xml" and none
@@ -70,7 +70,7 @@ public class RegisterGooglePostResponse : RAML.Api.Core.ApiResponse {
                 System.Collections.Generic.IEnumerable<string> contentType = new System.Collections.Generic.List<string>();  
                   
                     if (this.RawContent != null && this.RawContent.Headers != null) {  
-                        this.RawContent.Headers.TryGetValues("Content-Type", out contentType);  
+                        if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentType)) contentType = new System.Collections.Generic.List<string>();  
                     }  
                   
                     // The same rule applies: values naming both xml and json are treated as JSON.
@@ -113,7 +113,7 @@ public class RegisterFormAppPostResponse : RAML.Api.Core.ApiResponse {
                 System.Collections.Generic.IEnumerable<string> contentType = new System.Collections.Generic.List<string>();  
                   
                     if (this.RawContent != null && this.RawContent.Headers != null) {  
-                        this.RawContent.Headers.TryGetValues("Content-Type", out contentType);  
+                        if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentType)) contentType = new System.Collections.Generic.List<string>();  
                     }  
                   
                     if ((contentType.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentType.Any(hv => hv.ToLowerInvariant().Contains("json")))) {  
@@ -156,7 +156,7 @@ public class RegisterPostResponse : RAML.Api.Core.ApiResponse {
                 System.Collections.Generic.IEnumerable<string> contentType = new System.Collections.Generic.List<string>();  
                   
                     if (this.RawContent != null && this.RawContent.Headers != null) {  
-                        this.RawContent.Headers.TryGetValues("Content-Type", out contentType);  
+                        if (!this.RawContent.Headers.TryGetValues("Content-Type", out contentType)) contentType = new System.Collections.Generic.List<string>();  
                     }  
                   
                     if ((contentType.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentType.Any(hv => hv.ToLowerInvariant().Contains("json")))) {  

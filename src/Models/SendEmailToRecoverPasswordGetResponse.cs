@@ -21,7 +21,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 				}
 				System.Collections.Generic.IEnumerable<string> contentTypes = new System.Collections.Generic.List<string>();
 				if (RawContent != null && RawContent.Headers != null)
-					RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+					if (!RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new System.Collections.Generic.List<string>();
 				if (contentTypes.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
 				{
 					typedContent = (bool)new XmlSerializer(typeof(bool)).Deserialize(RawContent.ReadAsStreamAsync().GetAwaiter().GetResult());

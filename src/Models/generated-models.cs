@@ -27,7 +27,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 if (((base.RawContent != null) 
                             && (base.RawContent.Headers != null)))
                 {
-                    base.RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+                    if (!base.RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new global::System.Collections.Generic.List<string>();
                 }
                 // The check is a lower-cased substring match, so "Application/XML", "text/xml" and
                 // "application/problem+xml; charset=utf-8" all count as XML.
@@ -80,7 +80,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 if (((base.RawContent != null) 
                             && (base.RawContent.Headers != null)))
                 {
-                    base.RawContent.Headers.TryGetValues("Content-Type", out contentTypes);
+                    if (!base.RawContent.Headers.TryGetValues("Content-Type", out contentTypes)) contentTypes = new global::System.Collections.Generic.List<string>();
                 }
                 // The check is a lower-cased substring match, so "Application/XML" and "text/xml;
                 // charset=utf-8" both count as XML.
