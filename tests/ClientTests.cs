@@ -262,6 +262,7 @@ namespace Lansato.Evvidor.Tests
             handler.MediaType = "application/xml";
             Assert.Equal("Agua", Sends("GET product/p1", c => c.Product.GetByProductId("p1"), "<ProductDTO><Description>Agua</Description></ProductDTO>").Content.Description);
             Assert.True(Sends("GET UserAppMobile/SendEmailToRecoverPassword/a@b.c", c => c.UserAppMobile.SendEmailToRecoverPassword.Get("a@b.c"), "<boolean>true</boolean>").Content);
+            Assert.Equal("Norte", Sends("GET Provider", c => c.Provider.Get(new GetProviderQuery()), "<ArrayOfProviderDTO><ProviderDTO><Name>Norte</Name></ProviderDTO></ArrayOfProviderDTO>").Content[0].Name);
             handler.MediaType = "application/json";
             Assert.Equal("Agua", Sends("GET product/p1", c => c.Product.GetByProductId("p1"), "{\"Description\":\"Agua\"}").Content.Description);
         }

@@ -39,7 +39,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 					if (!contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
 					{
 						responseStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-						typedContent = (IList<AdCampaignDTO>) new XmlSerializer(typeof(IList<AdCampaignDTO>)).Deserialize(responseStream);
+						typedContent = (IList<AdCampaignDTO>) new XmlSerializer(typeof(List<AdCampaignDTO>)).Deserialize(responseStream);
 						return typedContent;
 					}
 				}

@@ -40,7 +40,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 					if (!contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
 					{
 						responseStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-						typedContent = (IList<AdCampaignMachineDTO>) new XmlSerializer(typeof(IList<AdCampaignMachineDTO>)).Deserialize(responseStream);
+						typedContent = (IList<AdCampaignMachineDTO>) new XmlSerializer(typeof(List<AdCampaignMachineDTO>)).Deserialize(responseStream);
 						return typedContent;
 					}
 				}

@@ -41,7 +41,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 					if (!contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
 					{
 						responseStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-						typedContent = (IList<AdCampaignUserAppMobileDTO>) new XmlSerializer(typeof(IList<AdCampaignUserAppMobileDTO>)).Deserialize(responseStream);
+						typedContent = (IList<AdCampaignUserAppMobileDTO>) new XmlSerializer(typeof(List<AdCampaignUserAppMobileDTO>)).Deserialize(responseStream);
 						return typedContent;
 					}
 				}

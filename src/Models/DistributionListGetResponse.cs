@@ -30,7 +30,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))
                 {
                     var contentStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-                    var xmlSerializer = new XmlSerializer(typeof(IList<DistributionListDTO>));
+                    var xmlSerializer = new XmlSerializer(typeof(List<DistributionListDTO>));
                     typedContent = (IList<DistributionListDTO>) xmlSerializer.Deserialize(contentStream);
                 }
                 else

@@ -31,7 +31,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))
                 {
                     var contentStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-                    var xmlSerializer = new XmlSerializer(typeof(IList<StockProductDTO>));
+                    var xmlSerializer = new XmlSerializer(typeof(List<StockProductDTO>));
                     typedContent = (IList<StockProductDTO>) xmlSerializer.Deserialize(contentStream);
                 }
                 else

@@ -33,7 +33,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 {
 
                     var temp = this.RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-                    typedContent = (System.Collections.Generic.IList<Lansato.Evvidor.LansatoPosWebAPI.Models.LaneDTO>)(new XmlSerializer(typeof(System.Collections.Generic.IList<Lansato.Evvidor.LansatoPosWebAPI.Models.LaneDTO>))).Deserialize(temp);
+                    typedContent = (System.Collections.Generic.IList<Lansato.Evvidor.LansatoPosWebAPI.Models.LaneDTO>)(new XmlSerializer(typeof(System.Collections.Generic.List<Lansato.Evvidor.LansatoPosWebAPI.Models.LaneDTO>))).Deserialize(temp);
                 }
                 else
                 {

@@ -40,7 +40,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 					if (!contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
 					{
 						responseStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-						typedContent = (IList<MultimediaElementDTO>) new XmlSerializer(typeof(IList<MultimediaElementDTO>)).Deserialize(responseStream);
+						typedContent = (IList<MultimediaElementDTO>) new XmlSerializer(typeof(List<MultimediaElementDTO>)).Deserialize(responseStream);
 						return typedContent;
 					}
 				}

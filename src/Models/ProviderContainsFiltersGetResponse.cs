@@ -31,7 +31,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))
                 {
                     var contentStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-                    var xmlSerializer = new XmlSerializer(typeof(IList<ProviderDTO>));
+                    var xmlSerializer = new XmlSerializer(typeof(List<ProviderDTO>));
                     typedContent = (IList<ProviderDTO>) xmlSerializer.Deserialize(contentStream);
                 }
                 else

@@ -34,7 +34,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 {
 
                     var temp = this.RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-                    typedContent = (System.Collections.Generic.IList<Lansato.Evvidor.LansatoPosWebAPI.Models.StockMachineDataDTO>)(new XmlSerializer(typeof(System.Collections.Generic.IList<Lansato.Evvidor.LansatoPosWebAPI.Models.StockMachineDataDTO>))).Deserialize(temp);
+                    typedContent = (System.Collections.Generic.IList<Lansato.Evvidor.LansatoPosWebAPI.Models.StockMachineDataDTO>)(new XmlSerializer(typeof(System.Collections.Generic.List<Lansato.Evvidor.LansatoPosWebAPI.Models.StockMachineDataDTO>))).Deserialize(temp);
                 }
                 else
                 {

@@ -31,7 +31,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 if (contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("xml")) && !contentHeaders.Any(hv => hv.ToLowerInvariant().Contains("json")))
                 {
                     var contentStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-                    var xmlSerializer = new XmlSerializer(typeof(IList<UserInfoDTO>));
+                    var xmlSerializer = new XmlSerializer(typeof(List<UserInfoDTO>));
                     typedContent = (IList<UserInfoDTO>) xmlSerializer.Deserialize(contentStream);
                 }
                 else

@@ -40,7 +40,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
 					if (!contentTypes.Any(hv => hv.ToLowerInvariant().Contains("json")))
 					{
 						responseStream = RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-						typedContent = (IList<UserAppMobileDTO>) new XmlSerializer(typeof(IList<UserAppMobileDTO>)).Deserialize(responseStream);
+						typedContent = (IList<UserAppMobileDTO>) new XmlSerializer(typeof(List<UserAppMobileDTO>)).Deserialize(responseStream);
 						return typedContent;
 					}
 				}

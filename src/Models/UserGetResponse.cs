@@ -32,7 +32,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                 {
 
                     var temp = this.RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-                    typedContent = (System.Collections.Generic.IList<UserInfoDTO>)(new XmlSerializer(typeof(System.Collections.Generic.IList<UserInfoDTO>))).Deserialize(temp);
+                    typedContent = (System.Collections.Generic.IList<UserInfoDTO>)(new XmlSerializer(typeof(System.Collections.Generic.List<UserInfoDTO>))).Deserialize(temp);
                 }
                 else
                 {

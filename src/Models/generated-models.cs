@@ -38,7 +38,7 @@ namespace Lansato.Evvidor.LansatoPosWebAPI.Models
                     if ((global::System.Linq.Enumerable.Any(contentTypes, (hv) => hv.ToLowerInvariant().Contains("json")) == false))
                     {
                         global::System.IO.Stream contentStream = base.RawContent.ReadAsStreamAsync().GetAwaiter().GetResult();
-                        global::System.Xml.Serialization.XmlSerializer serializer = new global::System.Xml.Serialization.XmlSerializer(typeof(global::System.Collections.Generic.IList<Lansato.Evvidor.LansatoPosWebAPI.Models.IncidenceDTO>));
+                        global::System.Xml.Serialization.XmlSerializer serializer = new global::System.Xml.Serialization.XmlSerializer(typeof(global::System.Collections.Generic.List<Lansato.Evvidor.LansatoPosWebAPI.Models.IncidenceDTO>));
                         this.typedContent = ((global::System.Collections.Generic.IList<Lansato.Evvidor.LansatoPosWebAPI.Models.IncidenceDTO>)(serializer.Deserialize(contentStream)));
                         return this.typedContent;
                     }
