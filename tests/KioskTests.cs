@@ -178,10 +178,11 @@ namespace Lansato.Evvidor.Tests
         [Theory]
         [InlineData("KO", "Pago rechazado:Credito insuficiente", "Credito insuficiente")]
         [InlineData("XX", "Sin respuesta", "Se ha producido un error en la compra. Pulse Aceptar y continue con la compra.")]
+        [InlineData(null, "no service listens", "Se ha producido un error en la compra. Pulse Aceptar y continue con la compra.")]
         public void BuyProductWithoutOkLeavesTheStock(string status, string mensaje, string expected)
         {
             StartBuy(SampleStock);
-            var request = Dispatcher("{\"Status\":\"" + status + "\",\"Mensaje\":\"" + mensaje + "\"}");
+            var request = status == null ? Task.FromResult(mensaje) : Dispatcher("{\"Status\":\"" + status + "\",\"Mensaje\":\"" + mensaje + "\"}");
 
             Assert.Equal(expected, controller.BuyProduct(new Guid(Cola)));
             request.Wait();
@@ -191,7 +192,7 @@ namespace Lansato.Evvidor.Tests
         }
 
         [Fact]
-        public void FinallyScreenClearsTheTokenAndTellsTheServiceToFinish()
+        public void FinallyScreenClearsTheTokenTellsTheServiceToFinishAndShowsWithoutIt()
         {
             controller.Session["Token"] = "token";
             var request = Dispatcher("{\"Status\":\"OK\",\"Mensaje\":\"\"}");
@@ -199,6 +200,7 @@ namespace Lansato.Evvidor.Tests
             Assert.IsType<ViewResult>(controller.FinallyScreen());
             Assert.Null(controller.Session["Token"]);
             Assert.Equal("/Finish", request.Result);
+            Assert.IsType<ViewResult>(controller.FinallyScreen());
         }
 
         [Fact]

@@ -44,25 +44,14 @@ namespace Lansato.Evvidor.Tests
         }
 
         [Fact]
-        public void ALaneWithAMalformedIdBecomesAnEmptyLane()
-        {
-            var sample = Sample();
-            sample.Machine.Lanes[1].Id = "lane-12";
-
-            var lanes = StockMachineDataMapper.MapStockMachineDataDTO(sample).Machine.Lanes;
-
-            Assert.Equal(5, lanes.Count);
-            Assert.Null(lanes[1].Id);
-            Assert.Null(lanes[1].LaneNumber);
-            Assert.Equal(21, lanes[2].LaneNumber);
-        }
-
-        [Fact]
-        public void AMalformedMachineIdGivesNull()
+        public void AMalformedMachineOrLaneIdGivesNull()
         {
             var sample = Sample();
             sample.Machine.Id = "machine-1";
+            Assert.Null(StockMachineDataMapper.MapStockMachineDataDTO(sample));
 
+            sample = Sample();
+            sample.Machine.Lanes[1].Id = "lane-12";
             Assert.Null(StockMachineDataMapper.MapStockMachineDataDTO(sample));
         }
     }

@@ -343,9 +343,20 @@ namespace Lansato.Evvidor.Controllers
                 httpWebResponse = wex.Response as HttpWebResponse;
             }
 
+            // An unreachable service gives no response and no status, so BuyProduct shows its
+            // error message.
+            if (httpWebResponse == null)
+            {
+                return "{}";
+            }
+
             // The response body must be JSON shaped like MensajeJSON, because BuyProduct
             // deserializes it.
-            return new System.IO.StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            using (httpWebResponse)
+            using (var reader = new System.IO.StreamReader(httpWebResponse.GetResponseStream()))
+            {
+                return reader.ReadToEnd();
+            }
         }
 
         /// <summary>
@@ -384,7 +395,17 @@ namespace Lansato.Evvidor.Controllers
                 httpWebResponse = wex.Response as HttpWebResponse;
             }
 
-            new System.IO.StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            // An unreachable service gives no response; the final screen is shown all the same.
+            if (httpWebResponse == null)
+            {
+                return;
+            }
+
+            using (httpWebResponse)
+            using (var reader = new System.IO.StreamReader(httpWebResponse.GetResponseStream()))
+            {
+                reader.ReadToEnd();
+            }
         }
 
         private string GetMACAddress()

@@ -85,9 +85,9 @@ namespace Lansato.Evvidor.Mappers
             catch (Exception ex)
             {
                 // Any exception while converting this lane (a malformed id, lane number or price)
-                // yields an empty LaneDTO instead of propagating, so the lane list keeps its
-                // length and order but may hold blank entries.
-                return new LaneDTO();
+                // is passed on, so no blank lane enters the list and the whole conversion returns
+                // null.
+                throw;
             }
         }
 
