@@ -30,8 +30,8 @@ namespace Lansato.Evvidor.Controllers
         /// <returns></returns>
         public ActionResult StartBuy()
         {
-            StockMachineDataDTO stockFromXml = new StockMachineDataDTO();
-            List<StockProductDTO> listReturn = new List<StockProductDTO>();
+            StockMachineDataDTO stockFromXml;
+            List<StockProductDTO> listReturn;
 
             //obtenemos los datos de la máquina desde el XML
             try
@@ -71,8 +71,7 @@ namespace Lansato.Evvidor.Controllers
         /// <returns></returns>
         private List<StockProductDTO> GetStockFromCCM()
         {
-            StockMachineDataDTO FullStockMachine = new StockMachineDataDTO();
-            FullStockMachine = (StockMachineDataDTO)Session["FullStockMachine"];
+            StockMachineDataDTO FullStockMachine = (StockMachineDataDTO)Session["FullStockMachine"];
 
             //Metodo para devolver el Stock de los carriles desde el archivo de texto
             string respuesta = GetstockMachineFromFileTxt();
@@ -290,7 +289,7 @@ namespace Lansato.Evvidor.Controllers
             {
                 // On KO, the user sees the text after the first colon of Mensaje. A message
                 // without a colon throws here.
-                return respuestaJSON.Mensaje.Split(':')[1].ToString();
+                return respuestaJSON.Mensaje.Split(':')[1];
             }
             else if (respuestaJSON.Status == "OK")
             {
@@ -324,12 +323,12 @@ namespace Lansato.Evvidor.Controllers
         {
             //obtenemos los datos para hacer la petición de buy
             string decena = laneNumber.Substring(0, 1) + "," + laneNumber.Substring(1, 1);
-            string precio = price.ToString().Replace(",", ".");
+            string precio = price.Replace(",", ".");
 
             //creamos el webrequest
             string url = "Dispacher?Carril=" + decena + "&Precio=" + precio;
 
-            HttpWebRequest httpWebRequest = WebRequest.Create(ConfigurationManager.AppSettings["UrlPythonApiServices"].ToString() + url) as HttpWebRequest;
+            HttpWebRequest httpWebRequest = WebRequest.Create(ConfigurationManager.AppSettings["UrlPythonApiServices"] + url) as HttpWebRequest;
             httpWebRequest.Method = "GET";
 
             HttpWebResponse httpWebResponse;
@@ -381,7 +380,7 @@ namespace Lansato.Evvidor.Controllers
         {
             string url = "Finish";
 
-            HttpWebRequest httpWebRequest = WebRequest.Create(ConfigurationManager.AppSettings["UrlPythonApiServices"].ToString() + url) as HttpWebRequest;
+            HttpWebRequest httpWebRequest = WebRequest.Create(ConfigurationManager.AppSettings["UrlPythonApiServices"] + url) as HttpWebRequest;
             httpWebRequest.Method = "GET";
 
             HttpWebResponse httpWebResponse;
