@@ -1,7 +1,6 @@
 using AutoMapper;
 using System;
 using System.Collections.Generic;
-using System.Web;
 using Lansato.Evvidor.LansatoPosWebAPI.Models;
 using Models = Lansato.Evvidor.Models;
 
@@ -24,9 +23,7 @@ namespace Lansato.Evvidor.Mappers
                 });
 
                 IMapper mapper = config.CreateMapper();
-                var destination = mapper.Map<LansatoPosWebAPI.Models.StockMachineDataDTO>(stockMachineDataDTO);
-
-                return destination;
+                return mapper.Map<LansatoPosWebAPI.Models.StockMachineDataDTO>(stockMachineDataDTO);
 
 
             }
@@ -47,48 +44,37 @@ namespace Lansato.Evvidor.Mappers
                   .ForMember(x => x.IdCompany, opt => opt.MapFrom(o => Guid.Parse(o.IdCompany)))
                   .ForMember(x => x.IdUserCreate, opt => opt.MapFrom(o => Guid.Parse(o.IdUserCreate)))
                   .ForMember(x => x.IdProvider, opt => opt.MapFrom(o => o.IdProvider != null ? (Guid?)Guid.Parse(o.IdProvider) : null))
-                  .ForMember(x => x.Lanes, opt => opt.MapFrom(o => MapLanesDto((List<Models.LaneDTO>)o.Lanes)))
+                  .ForMember(x => x.Lanes, opt => opt.MapFrom(o => MapLanesDto(o.Lanes)))
                   .ForMember(x => x.MachineState, opt => opt.MapFrom(o => o.MachineState))
                   .ForMember(x => x.TactileScreen, opt => opt.MapFrom(o => o.TactileScreen));
             });
 
             IMapper mapper = config.CreateMapper();
-            var destination = mapper.Map<LansatoPosWebAPI.Models.MachineDTO>(machineDto);
-
-            return destination;
+            return mapper.Map<LansatoPosWebAPI.Models.MachineDTO>(machineDto);
 
         }
 
+        /// <summary>
+        /// An exception while converting this lane (a malformed id, say) is passed on, so no blank
+        /// lane enters the list and the whole conversion returns null.
+        /// </summary>
         public static LaneDTO MapLaneDto(Models.LaneDTO laneDto)
         {
-            try
+            var config = new MapperConfiguration(cfg =>
             {
-                var config = new MapperConfiguration(cfg =>
-                {
-                    cfg.CreateMap<Models.LaneDTO, LansatoPosWebAPI.Models.LaneDTO>()
-                       .ForMember(l => l.Id, opt => opt.MapFrom(o => Guid.Parse(o.Id)))
-                       .ForMember(l => l.LaneNumber, opt => opt.MapFrom(o => Convert.ToInt32(o.LaneNumber)))
-                       .ForMember(l => l.LaneState, opt => opt.MapFrom(o => o.LaneState))
-                       .ForMember(l => l.IdProduct, opt => opt.MapFrom(o => (o.IdProduct != null && o.IdProduct != "") ? (Guid?)Guid.Parse(o.IdProduct) : null))
-                       .ForMember(l => l.Producto, opt => opt.MapFrom(o => MapProductDto(o.Producto)))
-                       .ForMember(l => l.IdMachine, opt => opt.MapFrom(o => o.IdMachine != null && o.IdMachine != "" ? (Guid?)Guid.Parse(o.IdMachine) : null))
-                       .ForMember(l => l.Price, opt => opt.MapFrom(o => Convert.ToDouble(o.Price)))
-                       .ForMember(l => l.ListAsociatedAdCampaigns, opt => opt.MapFrom(o => MapAdCampaignMachineLanes((List<Models.AdCampaignMachineLaneDTO>)o.ListAsociatedAdCampaigns)));
-                });
+                cfg.CreateMap<Models.LaneDTO, LansatoPosWebAPI.Models.LaneDTO>()
+                   .ForMember(l => l.Id, opt => opt.MapFrom(o => Guid.Parse(o.Id)))
+                   .ForMember(l => l.LaneNumber, opt => opt.MapFrom(o => o.LaneNumber))
+                   .ForMember(l => l.LaneState, opt => opt.MapFrom(o => o.LaneState))
+                   .ForMember(l => l.IdProduct, opt => opt.MapFrom(o => (o.IdProduct != null && o.IdProduct != "") ? (Guid?)Guid.Parse(o.IdProduct) : null))
+                   .ForMember(l => l.Producto, opt => opt.MapFrom(o => MapProductDto(o.Producto)))
+                   .ForMember(l => l.IdMachine, opt => opt.MapFrom(o => o.IdMachine != null && o.IdMachine != "" ? (Guid?)Guid.Parse(o.IdMachine) : null))
+                   .ForMember(l => l.Price, opt => opt.MapFrom(o => Convert.ToDouble(o.Price)))
+                   .ForMember(l => l.ListAsociatedAdCampaigns, opt => opt.MapFrom(o => MapAdCampaignMachineLanes(o.ListAsociatedAdCampaigns)));
+            });
 
-                IMapper mapper = config.CreateMapper();
-                var destination = mapper.Map<LansatoPosWebAPI.Models.LaneDTO>(laneDto);
-
-                return destination;
-
-            }
-            catch (Exception ex)
-            {
-                // Any exception while converting this lane (a malformed id, lane number or price)
-                // is passed on, so no blank lane enters the list and the whole conversion returns
-                // null.
-                throw;
-            }
+            IMapper mapper = config.CreateMapper();
+            return mapper.Map<LansatoPosWebAPI.Models.LaneDTO>(laneDto);
         }
 
         /// <summary>
@@ -100,23 +86,20 @@ namespace Lansato.Evvidor.Mappers
             List<LansatoPosWebAPI.Models.LaneDTO> lanes = new List<LaneDTO>();
             foreach (var laneDto in lanesDto)
             {
-                LaneDTO lane = MapLaneDto(laneDto);
-                lanes.Add(lane);
+                lanes.Add(MapLaneDto(laneDto));
             }
 
             return lanes;
         }
         /// <summary>
-        /// Throws on a null list as well. There is no catch here, so a failure falls back to the
-        /// caller's lane-level catch.
+        /// Throws on a null list as well. A failure is passed on like any other in the lane.
         /// </summary>
         public static List<AdCampaignMachineLaneDTO> MapAdCampaignMachineLanes(List<Models.AdCampaignMachineLaneDTO> adCampaignMachines)
         {
             List<AdCampaignMachineLaneDTO> adCampaignMachinesDTO = new List<AdCampaignMachineLaneDTO>();
             foreach (var adCampaignMachine in adCampaignMachines)
             {
-                AdCampaignMachineLaneDTO adCampaignMachineDTO = MapAdCampaignMachineLane(adCampaignMachine);
-                adCampaignMachinesDTO.Add(adCampaignMachineDTO);
+                adCampaignMachinesDTO.Add(MapAdCampaignMachineLane(adCampaignMachine));
             }
 
             return adCampaignMachinesDTO;
@@ -137,9 +120,7 @@ namespace Lansato.Evvidor.Mappers
             });
 
             IMapper mapper = config.CreateMapper();
-            var destination = mapper.Map<LansatoPosWebAPI.Models.AdCampaignMachineLaneDTO>(adCampaignMachine);
-
-            return destination;
+            return mapper.Map<LansatoPosWebAPI.Models.AdCampaignMachineLaneDTO>(adCampaignMachine);
 
         }
 
@@ -159,9 +140,7 @@ namespace Lansato.Evvidor.Mappers
  });
 
             IMapper mapper = config.CreateMapper();
-            var destination = mapper.Map<LansatoPosWebAPI.Models.ProductDTO>(productDto);
-
-            return destination;
+            return mapper.Map<LansatoPosWebAPI.Models.ProductDTO>(productDto);
 
         }
     }
